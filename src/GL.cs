@@ -1,0 +1,4 @@
+public class GL
+{
+    public static int mapID;
+}
