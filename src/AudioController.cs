@@ -47,7 +47,7 @@ public class AudioController : MonoBehaviour {
     }
 
 	public void Stop(object o=null, int t=0) {
-        if (mAudioPlayer != null && mAudioPlayer.isPlaying) {
+        if (mAudioPlayer != null && (mAudioPlayer.isPlaying || ifPauseCurAudio)) {
             mAudioPlayer.Stop();
             ifPauseCurAudio = false;
         }
