@@ -36,22 +36,16 @@ public class Agent : MonoBehaviour
 
     public void IsReached()
     {
-        try
+        // The 1.5 threshold sits just above the 1.4 stopping distance, so an agent that halts
+        // at its stopping distance still counts as reached. The mesh check comes first because
+        // reading remainingDistance off the mesh raises an error.
+        if (_agent.isOnNavMesh && _agent.remainingDistance <= 1.5f)
         {
-            // The 1.5 threshold sits just above the 1.4 stopping distance, so an agent that halts
-            // at its stopping distance still counts as reached. The mesh check comes first because
-            // reading remainingDistance off the mesh raises an error.
-            if (_agent.isOnNavMesh && _agent.remainingDistance <= 1.5f)
-            {
-                isReach = true;
-            }
-            else
-            {
-                isReach = false;
-            }
+            isReach = true;
         }
-        finally
+        else
         {
+            isReach = false;
         }
     }
 
