@@ -15,7 +15,7 @@ public class Agent : MonoBehaviour
         _agent.angularSpeed = 180f;
         _agent.acceleration = 8f;
         _agent.stoppingDistance = 1.4f;
-        _agent.radius = !(CommonMethod.CalculatSize(transform).size.x / 126f < 0.006f) ? 0.006f : CommonMethod.CalculatSize(transform).size.x / 126f;
+        _agent.radius = CommonMethod.CalculatSize(transform).size.x / 126f < 0.006f ? CommonMethod.CalculatSize(transform).size.x / 126f : 0.006f;
         _agent.height = CommonMethod.CalculatSize(transform).size.y / 63f;
     }
 
